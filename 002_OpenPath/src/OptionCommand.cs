@@ -379,7 +379,7 @@ namespace OpenPath
                 } else {
 					List<string> list = new List<string>();
 					// keys[0]が削除したいものならkeys[1:]を削除する
-					for (var i = keys.Length > 1 ?  1 : 0; i < keys.Length; i++) {
+					for (var i = 0; i < keys.Length; i++) {
 						// 登録されていないkeyの指定を除外する
 						if (!dic.ContainsKey(keys[i])) {
 							Console.WriteLine(string.Format(Properties.Resources.UNREGISTERED_COMMAND, keys[i]));
@@ -505,7 +505,7 @@ namespace OpenPath
 						exe = Constants.RegexRepVar.Replace(exe, a, 1);
 						tmp = tmp.Clone(1);
 					}
-					args = tmp;
+					args = args.Clone(0, 1).Concat(tmp).ToArray();
 				}
 
 				// パスの配列「args[0]("path" "argument")」ファイル名や起動時の引数にスペースが入っていた場合は""で別で取れる(パスに"は項目推奨されないので)
