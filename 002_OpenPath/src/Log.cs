@@ -22,68 +22,77 @@ namespace OpenPath
 
         // 呼び出し元や引数などを格納するEventInfo
         private static LogEventInfo EvInfo = new LogEventInfo();
+
+		// EvInfoの呼び出し元や引数をプロパティとして付けてNLogに渡す(メッセージは書式化しない)
+		private static void Write(LogLevel level, string msg, Exception e = null)
+		{
+			var ev = LogEventInfo.Create(level, Logger.Name, e, null, msg);
+			foreach (var p in EvInfo.Properties)
+				ev.Properties[p.Key] = p.Value;
+			Logger.Log(ev);
+		}
 		
 		#region Debug
 		public static void Debug(string msg)
 		{
 			EvInfo.Properties["Caller"] = Caller;
-			Logger.Debug(msg, EvInfo);
+			Write(LogLevel.Debug, msg);
 		}
 		public static void Debug(string msg, params string[] args)
 		{
 			EvInfo.Properties["Caller"] = Caller;
 			EvInfo.Properties["Args"] = "【args: " + args.Join(", ") + "】";
-			Logger.Debug(msg, EvInfo);
+			Write(LogLevel.Debug, msg);
 		}
 		#endregion
 		#region Info
 		public static void Info(string msg)
 		{
 			EvInfo.Properties["Caller"] = Caller;
-			Logger.Info(msg, EvInfo);
+			Write(LogLevel.Info, msg);
 		}
 		public static void Info(string msg, params string[] args)
 		{
 			EvInfo.Properties["Caller"] = Caller;
 			EvInfo.Properties["Args"] = "【args: " + args.Join(", ") + "】";
-			Logger.Info(msg, EvInfo);
+			Write(LogLevel.Info, msg);
 		}
 		#endregion
 		#region Warn
 		public static void Warn(string msg)
 		{
 			EvInfo.Properties["Caller"] = Caller;
-			Logger.Warn(msg, EvInfo);
+			Write(LogLevel.Warn, msg);
 		}
 		public static void Warn(string msg, params string[] args)
 		{
 			EvInfo.Properties["Caller"] = Caller;
 			EvInfo.Properties["Args"] = "【args: " + args.Join(", ") + "】";
-			Logger.Warn(msg, EvInfo);
+			Write(LogLevel.Warn, msg);
 		}
 		#endregion
 		#region Error
 		public static void Error(string msg)
 		{
 			EvInfo.Properties["Caller"] = Caller;
-			Logger.Error(msg, EvInfo);
+			Write(LogLevel.Error, msg);
 		}
 		public static void Error(string msg, params string[] args)
 		{
 			EvInfo.Properties["Caller"] = Caller;
 			EvInfo.Properties["Args"] = "【args: " + args.Join(", ") + "】";
-			Logger.Error(msg, EvInfo);
+			Write(LogLevel.Error, msg);
 		}
 		public static void Error(Exception e, string msg)
 		{
 			EvInfo.Properties["Caller"] = Caller;
-			Logger.Error(e, msg, EvInfo);
+			Write(LogLevel.Error, msg, e);
 		}
 		public static void Error(Exception e, string msg, params string[] args)
 		{
 			EvInfo.Properties["Caller"] = Caller;
 			EvInfo.Properties["Args"] = "【args: " + args.Join(", ") + "】";
-			Logger.Error(e, msg, EvInfo);
+			Write(LogLevel.Error, msg, e);
 		}
 		#endregion
 	}

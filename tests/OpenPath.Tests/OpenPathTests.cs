@@ -212,7 +212,7 @@ namespace OpenPath.Tests
             var output = Run("nokey");
             Assert.Contains("nokey は登録されていません。\n指定されたコマンドが見つかりません。\n", output);
             var log = string.Concat(Directory.GetFiles(LogDir).Select(File.ReadAllText));
-            Assert.Contains("WARN 指定されたコマンドが見つかりません。", log);
+            Assert.Matches(@"WARN \[\d+\] \[OpenPath\.Program\.Main\] nokey は登録されていません。", log);
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace OpenPath
                         Console.WriteLine(string.Format(Resources.UNREGISTERED_COMMAND, args[0]));
                         Console.WriteLine(Resources.INVALID_COMMAND);
                         Util.PressEnterKey();
-                        Log.Warn(Resources.UNREGISTERED_COMMAND);
+                        Log.Warn(string.Format(Resources.UNREGISTERED_COMMAND, args[0]));
                         Log.Warn(Resources.INVALID_COMMAND);
                         command.StartRun();
                     }
