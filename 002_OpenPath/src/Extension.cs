@@ -39,11 +39,6 @@ namespace OpenPath
 			return res;
 		}
 
-        public static string[] ToStrings(this object[] objectArray)
-        {
-            return Array.ConvertAll(objectArray, o => o.ToString());
-        }
-
         /// <summary>
         /// 文字列配列の持つ文字列にスペースが入っていた場合にダブルクォーテーションを付与する
         /// </summary>

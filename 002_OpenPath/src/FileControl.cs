@@ -52,7 +52,7 @@ namespace OpenPath
 							string[] keyValue = regex.Split(line, 2);
 							// =が無かったら
 							if (keyValue.Length != 2) {
-								msg += string.Format(Properties.Resources.FILE_READ_FORMAT_ERROR, lineCounter, keyValue.ToStrings().Join("="));
+								msg += string.Format(Properties.Resources.FILE_READ_FORMAT_ERROR, lineCounter, keyValue.Join("="));
 							// 文字列がnullか空か半角英数字(大文字小文字不問)でなければ
 							} else if (!Constants.RegexKey.IsMatch(keyValue[0])) {
 								msg += string.Format(Properties.Resources.FILE_READ_INVALID_KEY_ERROR, lineCounter, keyValue[0]);
@@ -86,7 +86,7 @@ namespace OpenPath
 		public static void CreateFile()
 		{
             try {
-				using ((File.Create(Constants.CommandList))) {}
+				using (File.Create(Constants.CommandList)) {}
 			} catch (Exception e) {
 				throw e;
 			}
