@@ -215,8 +215,7 @@ namespace OpenPath
 		public void StartGoogle(string[] words)
 		{
 			try{
-				string query = string.Empty;
-				query = words.Clone(1).Join(" ");
+				string query = words.Clone(1).Join(" ");
 				Process.Start(String.Format(Constants.Google, HttpUtility.UrlEncode(query.TrimEnd())));
             } catch (Exception e) {
 				throw e;
@@ -230,8 +229,7 @@ namespace OpenPath
 		public void StartMap(string[] words)
 		{
 			try{
-				string query = string.Empty;
-				query = words.Clone(1).Join(" ");
+				string query = words.Clone(1).Join(" ");
 				Process.Start(String.Format(Constants.Map, HttpUtility.UrlEncode(query.TrimEnd())));
 			} catch (Exception e) {
 				throw e;
@@ -245,8 +243,7 @@ namespace OpenPath
 		public void StartRoot(string[] words)
 		{
 			try{
-				string query = string.Empty;
-				query = words.Clone(1).Join("/");
+				string query = words.Clone(1).Join("/");
 				Process.Start(String.Format(Constants.Root, query.TrimEnd()));
 			} catch (Exception e) {
 				throw e;
@@ -261,8 +258,7 @@ namespace OpenPath
 		public void StartTranslate(string[] words, string command)
 		{
 			try{
-				string query = string.Empty;
-				query = words.Clone(1).Join(" ");
+				string query = words.Clone(1).Join(" ");
 				if (command == Option.TranslateEN_JA.Name()) {
 					Process.Start(String.Format(Constants.TranslateEN_JA, HttpUtility.UrlEncode(query.TrimEnd())));
 				} else {
@@ -280,8 +276,7 @@ namespace OpenPath
 		public void StartTwitter(string[] words)
 		{
 			try{
-				string query = string.Empty;
-				query = words.Clone(1).Join(" ");
+				string query = words.Clone(1).Join(" ");
 				Process.Start(String.Format(Constants.Twitter, HttpUtility.UrlEncode(query.TrimEnd())));
 			} catch (Exception e) {
 				throw e;
@@ -411,7 +406,7 @@ namespace OpenPath
             } catch (Exception e) {
 				Console.WriteLine(Properties.Resources.REMOVE_FAILED);
 				Log.Info("コマンド", keys);
-				Log.Error(string.Format(Properties.Resources.REMOVE_FAILED));
+				Log.Error(Properties.Resources.REMOVE_FAILED);
 				throw e;
 			}
 		}
@@ -494,8 +489,7 @@ namespace OpenPath
 		{
 			try {
 				// CommandList.txtの指定のキーからExecutionAppの値(パス)を取る
-				string exe = string.Empty;
-				exe = dic[args[0]];
+				string exe = dic[args[0]];
 
 				// argumentがあったら&argsが入ったら
 				if (exe.Contains(Constants.RepVar)) {
