@@ -71,7 +71,7 @@ namespace OpenPath
         {
             var result = new List<string>(Constants.RegexArraySplit.Split(path));
             result.RemoveAll(a => string.IsNullOrWhiteSpace(a));
-            return result.Count > 0 ? result.ToArray() : new string[] { };
+            return result.ToArray();
         }
 
         /// <summary>
