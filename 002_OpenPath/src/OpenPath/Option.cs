@@ -23,7 +23,7 @@ namespace OpenPath
         [Display(Name = "/sleep")]  Sleep,                  //スリープ
         [Display(Name = "/ggl")]    Google,                 //google検索
         [Display(Name = "/map")]    Map,                    //google map
-        [Display(Name = "/root")]   Root,                   //ルートまで戻る
+        [Display(Name = "/root")]   Root,                   //経路検索
         [Display(Name = "/ej")]     TranslateEN_JA,         //英語を日本語に翻訳
         [Display(Name = "/je")]     TranslateJA_EN,         //日本語を英語に翻訳
         [Display(Name = "/tw")]     Twitter,                //Twitter

@@ -13,7 +13,7 @@ namespace OpenPath
                 //引数無しの場合は終了
                 if (args.Length < 1) return;
 
-                //引数に余分に含まれたクオテーション「"」を除去
+                //スペースを含む引数をクオテーション「"」で囲む
                 args = args.GrantQuotation();
                 var command = OptionCommand.Instance;
 
